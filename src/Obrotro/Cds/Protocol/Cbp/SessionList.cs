@@ -1,0 +1,11 @@
+using Obrotro.Cds.Protocol.Worker;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace Obrotro.Cds.Protocol.Cbp
+{
+    [CollectionDataContract(Namespace = Constants.TRINITY_NAMESPACE)]
+    public class SessionList : List<string>
+    {
+    }
+}
